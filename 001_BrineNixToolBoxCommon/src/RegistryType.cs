@@ -1,0 +1,8 @@
+namespace BrineNix.ToolBox.Common
+{
+    public enum RegistryType
+    {
+        CurrentUser = 0,
+        LocalMachine = 1
+    }
+}

@@ -1,0 +1,9 @@
+namespace BrineNix.ToolBox.Common
+{
+    public class ToolResult
+    {
+        public bool status { get; set; }
+
+        public string info { get; set; }
+    }
+}
