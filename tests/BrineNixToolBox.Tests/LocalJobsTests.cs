@@ -5,6 +5,7 @@ using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace BrineNix.ToolBox.Tests
@@ -38,11 +39,12 @@ namespace BrineNix.ToolBox.Tests
 
             List<Tool> loaded = ToolRepository.LoadHistory();
             Assert.Equal(2, loaded.Count);
-            for (int i = 0; i < 2; i++)
-            {
-                Assert.Equal(new object[] { tools[i].ID, tools[i].TID, tools[i].ToolName, tools[i].ToolIco, tools[i].ToolVersion, tools[i].ToolIntro, tools[i].ToolCategory },
-                    new object[] { loaded[i].ID, loaded[i].TID, loaded[i].ToolName, loaded[i].ToolIco, loaded[i].ToolVersion, loaded[i].ToolIntro, loaded[i].ToolCategory });
-            }
+            Assert.Equal(tools.Select(Fields), loaded.Select(Fields));
+        }
+
+        internal static object[] Fields(Tool tool)
+        {
+            return new object[] { tool.ID, tool.TID, tool.ToolName, tool.ToolIco, tool.ToolVersion, tool.ToolIntro, tool.ToolCategory };
         }
 
         [Fact]

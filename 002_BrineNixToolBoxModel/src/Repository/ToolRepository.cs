@@ -72,6 +72,7 @@ namespace BrineNix.ToolBox.Model.Repository
                 details.Category = parsed.Category;
                 details.Star = parsed.Star;
                 details.Zan = parsed.Zan;
+                details.Total_using = parsed.Total_using;
                 details.Summary = parsed.Summary;
                 details.Comment_num = parsed.Comment_num;
                 details.J_url = parsed.J_url;
