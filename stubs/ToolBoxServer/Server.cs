@@ -51,7 +51,7 @@ namespace ToolBoxServer
             JToken answer = null;
             if (path == "/app/toolxiazai")
             {
-                JToken user = FindUser(data, "Id", context.Request.QueryString["pid"]);
+                JToken user = Find(data["Users"], "Id", context.Request.QueryString["pid"]);
                 answer = new JObject
                 {
                     ["Tools"] = ToolDtos(data, user, "Tools"),
@@ -62,16 +62,16 @@ namespace ToolBoxServer
             }
             else if (path == PathOf("501772033"))
             {
-                JToken user = FindUser(data, "Name", form["501772088"]);
+                JToken user = Find(data["Users"], "Name", form["501772088"]);
                 answer = UserResult(user != null && (string)user["Password"] == form["501772077"] ? user : null);
             }
             else if (path == PathOf("501772015"))
             {
-                answer = UserResult(FindUser(data, "Id", form["501771913"]));
+                answer = UserResult(Find(data["Users"], "Id", form["501771913"]));
             }
             else if (path == PathOf("501772262"))
             {
-                answer = data["Tools"].FirstOrDefault(tool => (string)tool["ID"] == form["501772162"]);
+                answer = Find(data["Tools"], "ID", form["501772162"]);
             }
             if (answer == null)
             {
@@ -91,9 +91,9 @@ namespace ToolBoxServer
             return new Uri(ConfigurationManager.AppSettings[setting]).AbsolutePath;
         }
 
-        private static JToken FindUser(JObject data, string field, string value)
+        private static JToken Find(JToken items, string field, string value)
         {
-            return data["Users"].FirstOrDefault(user => (string)user[field] == value);
+            return items.FirstOrDefault(item => (string)item[field] == value);
         }
 
         private static JObject UserResult(JToken user)
@@ -116,7 +116,7 @@ namespace ToolBoxServer
         {
             return new JArray((user == null ? new JArray() : user[list]).Select(entry =>
             {
-                JToken tool = data["Tools"].First(t => (int)t["ID"] == (int)entry["TId"]);
+                JToken tool = Find(data["Tools"], "ID", (string)entry["TId"]);
                 return new JObject
                 {
                     ["UsingId"] = entry["UsingId"],
