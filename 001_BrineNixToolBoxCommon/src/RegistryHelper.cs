@@ -18,6 +18,7 @@ namespace BrineNix.ToolBox.Common
             registryKey.SetValue("UserState", userState.ToString().ToLower());
             registryKey.SetValue("AutomaticState", automaticState.ToString().ToLower());
             registryKey.SetValue("PWD", pwd ?? string.Empty);
+            registryKey.Close();
         }
         /// <summary>
         /// 读取IO中的注册表信息
@@ -28,15 +29,16 @@ namespace BrineNix.ToolBox.Common
             RegistryKey PackageKey;
             if (registryType == RegistryType.CurrentUser)
             {
-                PackageKey = Registry.CurrentUser.CreateSubKey(registry);
+                PackageKey = Registry.CurrentUser.OpenSubKey(registry);
             }
             else
             {
-                PackageKey = Registry.LocalMachine.CreateSubKey(registry);
+                PackageKey = Registry.LocalMachine.OpenSubKey(registry);
             }
             if (PackageKey != null)
             {
                 value = (string)PackageKey.GetValue(registryKey);
+                PackageKey.Close();
 
             }
             return value;

@@ -25,6 +25,10 @@ namespace BrineNix.ToolBox.Tests
             Assert.False(read("AutomaticState").ToBool());
             Assert.False("yes".ToBool());
             Assert.Equal(0, "twelve".ToInt());
+
+            string machineKey = "SOFTWARE\\" + Guid.NewGuid();
+            RegistryHelper.GetRegistryValue(RegistryType.LocalMachine, machineKey, "UserId");
+            Assert.Null(Registry.LocalMachine.OpenSubKey(machineKey));
         }
 
         [Fact]
