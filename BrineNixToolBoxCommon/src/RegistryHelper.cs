@@ -26,19 +26,19 @@ namespace BrineNix.ToolBox.Common
         public static string GetRegistryValue(RegistryType registryType, string registry, string registryKey)
         {
             string value = string.Empty;
-            RegistryKey PackageKey;
+            RegistryKey key;
             if (registryType == RegistryType.CurrentUser)
             {
-                PackageKey = Registry.CurrentUser.OpenSubKey(registry);
+                key = Registry.CurrentUser.OpenSubKey(registry);
             }
             else
             {
-                PackageKey = Registry.LocalMachine.OpenSubKey(registry);
+                key = Registry.LocalMachine.OpenSubKey(registry);
             }
-            if (PackageKey != null)
+            if (key != null)
             {
-                value = (string)PackageKey.GetValue(registryKey);
-                PackageKey.Close();
+                value = (string)key.GetValue(registryKey);
+                key.Close();
 
             }
             return value;
@@ -59,7 +59,7 @@ namespace BrineNix.ToolBox.Common
                         paths.Add(element.InstallPath);
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     continue;
                 }

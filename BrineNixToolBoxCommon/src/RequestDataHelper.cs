@@ -16,16 +16,14 @@ namespace BrineNix.ToolBox.Common
         ///请求数据
         private static string RequestData(string baseUrl, string user, string pwd, string parameter)
         {
-            string dat;
             using (var client = new WebClient())
             {
                 client.Credentials = new NetworkCredential(user, pwd);
 
                 //加参数
                 client.QueryString.Add("pid", parameter);
-                dat = Encoding.UTF8.GetString(client.DownloadData(new Uri(baseUrl)));
+                return Encoding.UTF8.GetString(client.DownloadData(new Uri(baseUrl)));
             }
-            return dat;
         }
     }
 }
