@@ -18,8 +18,7 @@ namespace BrineNix.ToolBox.Model
             {
                 foreach (ToolDto item in toolDtos)
                 {
-                    Tool tool = item.MapsTo();
-                    tools.Add(tool);
+                    tools.Add(item.MapsTo());
                 }
             }
             return tools;
@@ -49,35 +48,34 @@ namespace BrineNix.ToolBox.Model
         /// <summary>
         /// 集合转换
         /// </summary>
-        /// <param name="toolDtos"></param>
+        /// <param name="noticeDtos"></param>
         /// <returns></returns>
-        public static List<Notice> MapsToList(this List<NoticeDto> toolDtos)
+        public static List<Notice> MapsToList(this List<NoticeDto> noticeDtos)
         {
-            List<Notice> tools = new List<Notice>();
-            if (toolDtos != null && toolDtos.Count > 0)
+            List<Notice> notices = new List<Notice>();
+            if (noticeDtos != null && noticeDtos.Count > 0)
             {
-                foreach (NoticeDto item in toolDtos)
+                foreach (NoticeDto item in noticeDtos)
                 {
-                    Notice tool = item.MapsTo();
-                    tools.Add(tool);
+                    notices.Add(item.MapsTo());
                 }
             }
-            return tools;
+            return notices;
         }
 
         /// <summary>
-        /// 单个工具转换
+        /// 单个公告转换
         /// </summary>
         /// <param name="dto"></param>
         /// <returns></returns>
         public static Notice MapsTo(this NoticeDto dto)
         {
-            Notice tool = new Notice();
+            Notice notice = new Notice();
             if (dto != null)
             {
-                tool.Ad_Name = dto.Ad_Name;
+                notice.Ad_Name = dto.Ad_Name;
             }
-            return tool;
+            return notice;
         }
     }
 }

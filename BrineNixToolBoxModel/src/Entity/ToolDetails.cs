@@ -3,8 +3,7 @@ using System;
 namespace BrineNix.ToolBox.Model.Entity
 {
     /// <summary>
-    /// The class name differs from the file name. The properties use underscore names that differ
-    /// from the other model classes.
+    /// The properties use underscore names that differ from the other model classes.
     /// </summary>
     public class ToolDetails
     {

@@ -71,15 +71,13 @@ namespace BrineNix.ToolBox.Model.Repository
             string appSecret = EncryptHelper.Decrypt(ConfigurationManager.AppSettings[ResourceStrings.GetString(501772145)]);
             string userModelUrl = EncryptHelper.Decrypt(ConfigurationManager.AppSettings[ResourceStrings.GetString(501772015)]);
             string timestamp = DateTime.Now.ToString(ResourceStrings.GetString(501772056));
-            string signature = EncryptHelper.MD5Encrypt(string.Concat(new object[]
-            {
+            string signature = EncryptHelper.MD5Encrypt(string.Concat(
                 appKey,
                 appSecret,
                 ResourceStrings.GetString(501771913),
                 userId,
                 ResourceStrings.GetString(501771976),
-                timestamp
-            }).ToLower());
+                timestamp).ToLower());
             Dictionary<string, string> formData = new Dictionary<string, string>();
             formData.Add(ResourceStrings.GetString(501771992), appKey);
             formData.Add(ResourceStrings.GetString(501772004), signature);
